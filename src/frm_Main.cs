@@ -11,8 +11,8 @@ using System.Runtime.InteropServices;
 using PowerPoint = Microsoft.Office.Interop.PowerPoint;
 using Microsoft.Office.Core;
 
-using kstpdflib.text.pdf;
-using kstpdflib.text;
+using iTextSharp.text.pdf;
+using iTextSharp.text;
 
 using DocConverter.UtilClasses;
 using DocConverter.Lib;
@@ -199,8 +199,8 @@ namespace DocConverter
 						object oWord = new object();
 
 						// Tries the first ProgID and falls back to "Word.Application". If both
-						// fail, a message is shown and oWord remains a plain object, so the next
-						// InvokeMember throws and the outer catch reports the error.
+						// fail, a message is shown, the wait dialog's thread is ended and the
+						// conversion stops.
 						try
 						{
 							string wordAppID = "Microsoft.Office.Interop.Word.Application";
@@ -220,6 +220,8 @@ namespace DocConverter
 							}
 							catch{
 								MessageBox.Show("Please install MS Word XP or MS Word 2003");
+								Thr.Abort();
+								return;
 							}
 						}
 
@@ -314,7 +316,7 @@ namespace DocConverter
 											ImageConverter ic = new ImageConverter();
 											byte[] barray = (byte[])ic.ConvertTo(img, System.Type.GetType("System.Byte[]"));
 					
-											kstpdflib.text.Image imageJpeg = kstpdflib.text.Image.GetInstance( barray );
+											iTextSharp.text.Image imageJpeg = iTextSharp.text.Image.GetInstance( barray );
 											document.Add( imageJpeg );
 					
 											image_count++;
@@ -406,6 +408,8 @@ namespace DocConverter
 							}
 							catch{
 								MessageBox.Show("Please install MS Word XP or MS Word 2003");
+								Thr.Abort();
+								return;
 							}
 						}
 
@@ -502,7 +506,7 @@ namespace DocConverter
 											ImageConverter ic = new ImageConverter();
 											byte[] barray = (byte[])ic.ConvertTo(img, System.Type.GetType("System.Byte[]"));
 					
-											kstpdflib.text.Image imageJpeg = kstpdflib.text.Image.GetInstance( barray );
+											iTextSharp.text.Image imageJpeg = iTextSharp.text.Image.GetInstance( barray );
 											document.Add( imageJpeg );
 					
 											image_count++;
@@ -585,6 +589,8 @@ namespace DocConverter
 							}
 							catch{
 								MessageBox.Show("Please install MS Word XP or MS Word 2003");
+								Thr.Abort();
+								return;
 							}
 						}
 
@@ -640,20 +646,20 @@ namespace DocConverter
 							if (pdfobj.IsStream())
 							{
 								PdfStream stream = (PdfStream)pdfobj;						
-								PdfObject pdfsubtype = stream.Get(PdfName.SUBTYPE);
+								PdfObject pdfsubtype = stream.Get(PdfName.Subtype);
 
 								if (null == pdfsubtype)
 								{
 									continue;
 								}
-								if (!pdfsubtype.ToString().Equals(PdfName.IMAGE.ToString()))
+								if (!pdfsubtype.ToString().Equals(PdfName.Image.ToString()))
 								{
 									continue;
 								}
 
 								// Takes the raw, undecoded stream bytes. Only JPEG data can be
 								// used this way, which is why non-JPEG images are dropped below.
-								byte[] img = PdfReader.GetStreamBytesRaw((PRStream)stream);
+								byte[] img = PdfReader.GetStreamBytesRaw((PrStream)stream);
 								// A failure on one image is swallowed so the remaining images are
 								// still processed.
 								try
@@ -661,7 +667,7 @@ namespace DocConverter
 									// If the image is a JPEG then convert
 									// and put to the Word document. In other
 									// cases images are ignored.
-									kstpdflib.text.Image image = kstpdflib.text.Image.GetInstance(img);
+									iTextSharp.text.Image image = iTextSharp.text.Image.GetInstance(img);
 									if (image.IsJpeg()) {
 										MemoryStream ms = new MemoryStream(img, 0, img.Length);
 										Bitmap bm = new Bitmap(ms);
@@ -764,9 +770,12 @@ namespace DocConverter
 						else
 						{
 							// Asks again for the slide-image path after the first confirmation.
-							// Answering No here returns without aborting Thr.
+							// Answering No here ends the wait dialog's thread and returns.
 							if (MessageBox.Show("This will create multiple pictures, do you want to continue?", "Question", MessageBoxButtons.YesNo) == DialogResult.No)
+							{
+								Thr.Abort();
 								return;
+							}
 							
 							PowerPoint.Application objPPT = new PowerPoint.ApplicationClass();
 							PowerPoint.Presentation objPres = objPPT.Presentations.Open(tb_docSource.Text, MsoTriState.msoFalse, MsoTriState.msoTrue, MsoTriState.msoFalse); 

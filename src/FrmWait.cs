@@ -1,0 +1,68 @@
+using System;
+using System.Windows.Forms;
+
+namespace DocConverter
+{
+	/// <summary>
+	/// Wait dialog shown on its own thread while frm_Main converts a file.
+	/// </summary>
+	public class FrmWait : System.Windows.Forms.Form
+	{
+		private System.Windows.Forms.Label lbl_Wait;
+
+		private System.ComponentModel.IContainer components = null;
+
+		public FrmWait()
+		{
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				if( components != null )
+					components.Dispose();
+			}
+			base.Dispose( disposing );
+		}
+
+		#region Windows Form Designer generated code
+		private void InitializeComponent()
+		{
+			this.lbl_Wait = new System.Windows.Forms.Label();
+			this.SuspendLayout();
+			// 
+			// lbl_Wait
+			// 
+			this.lbl_Wait.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lbl_Wait.Location = new System.Drawing.Point(12, 20);
+			this.lbl_Wait.Name = "lbl_Wait";
+			this.lbl_Wait.Size = new System.Drawing.Size(236, 20);
+			this.lbl_Wait.TabIndex = 0;
+			this.lbl_Wait.Text = "Converting, please wait...";
+			this.lbl_Wait.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			// 
+			// FrmWait
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.BackColor = System.Drawing.SystemColors.ControlLightLight;
+			this.ClientSize = new System.Drawing.Size(260, 60);
+			this.ControlBox = false;
+			this.Controls.Add(this.lbl_Wait);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.Name = "FrmWait";
+			this.ShowInTaskbar = false;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+			this.Text = "Please wait";
+			this.TopMost = true;
+			this.ResumeLayout(false);
+
+		}
+		#endregion
+	}
+}
