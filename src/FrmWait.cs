@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace DocConverter
@@ -9,12 +10,41 @@ namespace DocConverter
 	public class FrmWait : System.Windows.Forms.Form
 	{
 		private System.Windows.Forms.Label lbl_Wait;
+		private System.Windows.Forms.Timer tmr_Abort;
 
 		private System.ComponentModel.IContainer components = null;
 
 		public FrmWait()
 		{
 			InitializeComponent();
+		}
+
+		/// <summary>
+		/// Shows the dialog and blocks the calling thread until the thread is aborted. The dialog
+		/// runs its own message loop, so it disables no window of the other thread. The loop runs
+		/// in a finally block, where an abort waits: the timer sees the abort asked for and closes
+		/// the dialog, and the thread ends when the block does.
+		/// </summary>
+		public new DialogResult ShowDialog()
+		{
+			try
+			{
+			}
+			finally
+			{
+				tmr_Abort.Start();
+				Application.Run(this);
+				Dispose();
+			}
+			return DialogResult;
+		}
+
+		private void tmr_Abort_Tick(object sender, System.EventArgs e)
+		{
+			if ((Thread.CurrentThread.ThreadState & ThreadState.AbortRequested) != 0)
+			{
+				Close();
+			}
 		}
 
 		/// <summary>
@@ -33,7 +63,9 @@ namespace DocConverter
 		#region Windows Form Designer generated code
 		private void InitializeComponent()
 		{
+			this.components = new System.ComponentModel.Container();
 			this.lbl_Wait = new System.Windows.Forms.Label();
+			this.tmr_Abort = new System.Windows.Forms.Timer(this.components);
 			this.SuspendLayout();
 			// 
 			// lbl_Wait
@@ -45,6 +77,10 @@ namespace DocConverter
 			this.lbl_Wait.TabIndex = 0;
 			this.lbl_Wait.Text = "Converting, please wait...";
 			this.lbl_Wait.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			// 
+			// tmr_Abort
+			// 
+			this.tmr_Abort.Tick += new System.EventHandler(this.tmr_Abort_Tick);
 			// 
 			// FrmWait
 			// 
@@ -59,7 +95,6 @@ namespace DocConverter
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Please wait";
-			this.TopMost = true;
 			this.ResumeLayout(false);
 
 		}
