@@ -11,6 +11,8 @@ namespace DocConverter
 	{
 		private System.Windows.Forms.Label lbl_Wait;
 		private System.Windows.Forms.Timer tmr_Abort;
+		// the thread that shows the dialog and is aborted to end it
+		private Thread caller;
 
 		private System.ComponentModel.IContainer components = null;
 
@@ -20,28 +22,28 @@ namespace DocConverter
 		}
 
 		/// <summary>
-		/// Shows the dialog and blocks the calling thread until the thread is aborted. The dialog
-		/// runs its own message loop, so it disables no window of the other thread. The loop runs
-		/// in a finally block, where an abort waits: the timer sees the abort asked for and closes
-		/// the dialog, and the thread ends when the block does.
+		/// Shows the dialog and blocks the calling thread until that thread is aborted. The dialog
+		/// runs its own message loop on a thread of its own, which disables no other window and is
+		/// never aborted; its timer closes it once the calling thread has ended.
 		/// </summary>
 		public new DialogResult ShowDialog()
 		{
-			try
-			{
-			}
-			finally
-			{
-				tmr_Abort.Start();
-				Application.Run(this);
-				Dispose();
-			}
+			caller = Thread.CurrentThread;
+			Thread dialog = new Thread(new ThreadStart(Run));
+			dialog.Start();
+			dialog.Join();
 			return DialogResult;
+		}
+
+		private void Run()
+		{
+			tmr_Abort.Start();
+			Application.Run(this);
 		}
 
 		private void tmr_Abort_Tick(object sender, System.EventArgs e)
 		{
-			if ((Thread.CurrentThread.ThreadState & ThreadState.AbortRequested) != 0)
+			if (!caller.IsAlive)
 			{
 				Close();
 			}

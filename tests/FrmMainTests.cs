@@ -133,10 +133,12 @@ namespace DocConverter.Tests
 			Answering(() => Get<Button>("bt_convert").PerformClick());
 		}
 
-		// The wait dialog's thread has ended, its window is gone and the main window takes input.
+		// The wait dialog's thread has ended, its window is gone a timer tick later and the main
+		// window takes input.
 		private void AssertWaitDialogEnded()
 		{
 			Assert.True(Get<Thread>("Thr").Join(5000));
+			Thread.Sleep(500);
 			Application.DoEvents();
 			Assert.Empty(Application.OpenForms.OfType<FrmWait>());
 			MethodInfo isEnabled = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("IsEnabled", BindingFlags.NonPublic | BindingFlags.Static);
