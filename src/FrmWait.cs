@@ -10,7 +10,6 @@ namespace DocConverter
 	public class FrmWait : System.Windows.Forms.Form
 	{
 		private System.Windows.Forms.Label lbl_Wait;
-		private System.Windows.Forms.Timer tmr_Abort;
 		// the thread that shows the dialog and is aborted to end it
 		private Thread caller;
 
@@ -23,8 +22,8 @@ namespace DocConverter
 
 		/// <summary>
 		/// Shows the dialog and blocks the calling thread until that thread is aborted. The dialog
-		/// runs its own message loop on a thread of its own, which disables no other window and is
-		/// never aborted; its timer closes it once the calling thread has ended.
+		/// runs on a thread of its own, which disables no other window and is never aborted: it
+		/// handles the dialog's messages until the calling thread has ended, then closes it.
 		/// </summary>
 		public new DialogResult ShowDialog()
 		{
@@ -37,16 +36,13 @@ namespace DocConverter
 
 		private void Run()
 		{
-			tmr_Abort.Start();
-			Application.Run(this);
-		}
-
-		private void tmr_Abort_Tick(object sender, System.EventArgs e)
-		{
-			if (!caller.IsAlive)
+			Show();
+			while (caller.IsAlive)
 			{
-				Close();
+				Application.DoEvents();
+				Thread.Sleep(50);
 			}
+			Dispose();
 		}
 
 		/// <summary>
@@ -65,9 +61,7 @@ namespace DocConverter
 		#region Windows Form Designer generated code
 		private void InitializeComponent()
 		{
-			this.components = new System.ComponentModel.Container();
 			this.lbl_Wait = new System.Windows.Forms.Label();
-			this.tmr_Abort = new System.Windows.Forms.Timer(this.components);
 			this.SuspendLayout();
 			// 
 			// lbl_Wait
@@ -79,10 +73,6 @@ namespace DocConverter
 			this.lbl_Wait.TabIndex = 0;
 			this.lbl_Wait.Text = "Converting, please wait...";
 			this.lbl_Wait.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			// 
-			// tmr_Abort
-			// 
-			this.tmr_Abort.Tick += new System.EventHandler(this.tmr_Abort_Tick);
 			// 
 			// FrmWait
 			// 
