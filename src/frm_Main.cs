@@ -275,7 +275,7 @@ namespace DocConverter
 							// Builds the PDF one sentence at a time, each as a Phrase with
 							// 20-point leading. Inline pictures are taken in order and added after
 							// the sentence whose range passes the picture's range.
-							for (int i = 1; i < count_sence; i++)
+							for (int i = 1; i <= count_sence; i++)
 							{
 								object [] objCurParams = new object[1]; 
 								objCurParams[0] = i; 
@@ -474,7 +474,7 @@ namespace DocConverter
 
 							int image_count = 0;
 							
-							for (int i = 1; i < count_sence; i++)
+							for (int i = 1; i <= count_sence; i++)
 							{
 								object [] objCurParams = new object[1]; 
 								objCurParams[0] = i; 
@@ -675,6 +675,7 @@ namespace DocConverter
 										// through a temporary file that is deleted right after it
 										// is inserted.
 										bm.Save(@"C://tmp.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+										bm.Dispose();
 
 										object objShapes = oWordDoc.GetType().InvokeMember("InlineShapes",BindingFlags.GetProperty,null,oWordDoc,null);
 										objShapes.GetType().InvokeMember("AddPicture",
