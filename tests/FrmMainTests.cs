@@ -35,6 +35,10 @@ namespace DocConverter.Tests
 		// that the build copies beside DocConverter.exe is copied beside the host too.
 		static FrmMainTests()
 		{
+			// Mono's file dialog opens in the folder that it showed last, the previous test's, and
+			// once that is gone, in the Desktop folder; where that is missing too, it stops at a
+			// message box that the answering timer cannot reach.
+			Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
 			string setup = Path.Combine(Application.StartupPath, "zvprt40");
 			Directory.CreateDirectory(setup);
 			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "zvprt40", "zvprt40_setup.exe"), Path.Combine(setup, "zvprt40_setup.exe"), true);
