@@ -81,7 +81,7 @@ namespace DocConverter
 				psi.Arguments = "-silent";
 				psi.CreateNoWindow = true;
 				psi.WindowStyle = ProcessWindowStyle.Hidden;
-				Process p = Process.Start(psi);
+				Process.Start(psi);
 			}
 		}
 
@@ -184,9 +184,7 @@ namespace DocConverter
 				}
 				// The wait dialog needs its own thread because the conversion below blocks the UI
 				// thread until it returns.
-				ThreadStart Ts = null;
-				Ts = (new ThreadStart(Start));
-				Thr = new Thread(Ts);
+				Thr = new Thread(new ThreadStart(Start));
 				Thr.Start();
 				
 
@@ -229,9 +227,8 @@ namespace DocConverter
 						object oDocs = oWord.GetType().InvokeMember("Documents", BindingFlags.GetProperty, null, oWord, null);
 
 						//Invoke the Open method on the Documents object, passing in the file name 
-						object[] saveParams = new object[1];
-						saveParams[0] = tb_docSource.Text;
-						object[] openParams = saveParams;
+						object[] openParams = new object[1];
+						openParams[0] = tb_docSource.Text;
 						oDocs.GetType().InvokeMember("Open",BindingFlags.InvokeMethod,null,oDocs,openParams);
 							
 						
@@ -417,9 +414,8 @@ namespace DocConverter
 						object oDocs = oWord.GetType().InvokeMember("Documents", BindingFlags.GetProperty, null, oWord, null);
 
 						//Invoke the Open method on the Documents object, passing in the file name 
-						object[] saveParams = new object[1];
-						saveParams[0] = tb_docSource.Text;
-						object[] openParams = saveParams;
+						object[] openParams = new object[1];
+						openParams[0] = tb_docSource.Text;
 						oDocs.GetType().InvokeMember("Open",BindingFlags.InvokeMethod,null,oDocs,openParams);
 							
 						
