@@ -244,7 +244,7 @@ namespace DocConverter
 							// Format 8 saves as HTML.
 							object filename = tb_docPath.Text + @"\" + tb_docFilename.Text + ".html"; 
 							object[] HTML_format = new object[2];
-							HTML_format[0] = (object)filename;
+							HTML_format[0] = filename;
 							HTML_format[1] = 8;
 
 							oWordDoc.GetType().InvokeMember("SaveAs",
@@ -283,7 +283,7 @@ namespace DocConverter
 								
 								if (image_count < pict_count)
 								{
-									object oInlineShape = oInlineShapesCollection.GetType().InvokeMember("Item", BindingFlags.InvokeMethod, null, oInlineShapesCollection, new object[] { (object)image_count });
+									object oInlineShape = oInlineShapesCollection.GetType().InvokeMember("Item", BindingFlags.InvokeMethod, null, oInlineShapesCollection, new object[] { image_count });
 
 									int StartSentence_start = Convert.ToInt32(ocurSentence.GetType().InvokeMember("Start",BindingFlags.GetProperty,null,ocurSentence,null));
 									int StartSentence_end = Convert.ToInt32(ocurSentence.GetType().InvokeMember("End",BindingFlags.GetProperty,null,ocurSentence,null));
@@ -433,12 +433,12 @@ namespace DocConverter
 						for (int n = 0; n < CompleteCount; n++)
 						{
 
-							object FormatPicture = FormatPictures.GetType().InvokeMember("Item", BindingFlags.InvokeMethod, null, FormatPictures, new object[] { (object)n });
+							object FormatPicture = FormatPictures.GetType().InvokeMember("Item", BindingFlags.InvokeMethod, null, FormatPictures, new object[] { n });
 							object oInlR  = FormatPicture.GetType().InvokeMember("LinkFormat", BindingFlags.GetProperty, null, FormatPicture, null);
 
 							if (oInlR != null)
 							{
-								oInlR.GetType().InvokeMember("SavePictureWithDocument", BindingFlags.SetProperty, null, oInlR, new object[]{(object)true});
+								oInlR.GetType().InvokeMember("SavePictureWithDocument", BindingFlags.SetProperty, null, oInlR, new object[]{true});
 							}
 						}
 
@@ -446,7 +446,7 @@ namespace DocConverter
 						{
 							object filename = tb_docPath.Text + @"\" + tb_docFilename.Text + ".doc"; 
 							object[] DOC_format = new object[2];
-							DOC_format[0] = (object)filename;
+							DOC_format[0] = filename;
 							// Format 0 saves as a Word document.
 							DOC_format[1] = 0;
 
@@ -481,7 +481,7 @@ namespace DocConverter
 								
 								if (image_count < pict_count)
 								{
-									object oInlineShape = oInlineShapesCollection.GetType().InvokeMember("Item", BindingFlags.InvokeMethod, null, oInlineShapesCollection, new object[] { (object)image_count });
+									object oInlineShape = oInlineShapesCollection.GetType().InvokeMember("Item", BindingFlags.InvokeMethod, null, oInlineShapesCollection, new object[] { image_count });
 
 									int StartSentence_start = Convert.ToInt32(ocurSentence.GetType().InvokeMember("Start",BindingFlags.GetProperty,null,ocurSentence,null));
 									int StartSentence_end = Convert.ToInt32(ocurSentence.GetType().InvokeMember("End",BindingFlags.GetProperty,null,ocurSentence,null));
@@ -694,7 +694,7 @@ namespace DocConverter
 						{
 							object filename = tb_docPath.Text + @"\" + tb_docFilename.Text + (rb_first.Checked ? ".doc" : ".html"); 
 							object[] HTML_DOC_format = new object[2];
-							HTML_DOC_format[0] = (object)filename;
+							HTML_DOC_format[0] = filename;
 							// 0 saves as a Word document and 8 as HTML, following the rb_first
 							// label set for PDF input.
 							HTML_DOC_format[1] = rb_first.Checked ? 0 : 8;
