@@ -262,7 +262,7 @@ namespace DocConverter
 							document.Open();
 
 							object ocolSentence = oWordDoc.GetType().InvokeMember("Sentences",BindingFlags.GetProperty,null,oWordDoc,null);
-							int count_sence = Convert.ToInt32( ocolSentence.GetType().InvokeMember("Count", BindingFlags.GetProperty, null, ocolSentence, null));
+							int count_sentence = Convert.ToInt32( ocolSentence.GetType().InvokeMember("Count", BindingFlags.GetProperty, null, ocolSentence, null));
 							
 							object oInlineShapesCollection = oWordDoc.GetType().InvokeMember("InlineShapes",BindingFlags.GetProperty,null,oWordDoc,null);
 							int pict_count = Convert.ToInt32(oInlineShapesCollection.GetType().InvokeMember("Count", BindingFlags.GetProperty, null, oInlineShapesCollection, null));
@@ -272,7 +272,7 @@ namespace DocConverter
 							// Builds the PDF one sentence at a time, each as a Phrase with
 							// 20-point leading. Inline pictures are taken in order and added after
 							// the sentence whose range passes the picture's range.
-							for (int i = 1; i <= count_sence; i++)
+							for (int i = 1; i <= count_sentence; i++)
 							{
 								object [] objCurParams = new object[1]; 
 								objCurParams[0] = i; 
@@ -434,11 +434,11 @@ namespace DocConverter
 						{
 
 							object FormatPicture = FormatPictures.GetType().InvokeMember("Item", BindingFlags.InvokeMethod, null, FormatPictures, new object[] { n });
-							object oInlR  = FormatPicture.GetType().InvokeMember("LinkFormat", BindingFlags.GetProperty, null, FormatPicture, null);
+							object oLinkFormat = FormatPicture.GetType().InvokeMember("LinkFormat", BindingFlags.GetProperty, null, FormatPicture, null);
 
-							if (oInlR != null)
+							if (oLinkFormat != null)
 							{
-								oInlR.GetType().InvokeMember("SavePictureWithDocument", BindingFlags.SetProperty, null, oInlR, new object[]{true});
+								oLinkFormat.GetType().InvokeMember("SavePictureWithDocument", BindingFlags.SetProperty, null, oLinkFormat, new object[]{true});
 							}
 						}
 
@@ -463,14 +463,14 @@ namespace DocConverter
 							document.Open();
 
 							object ocolSentence = oWordDoc.GetType().InvokeMember("Sentences",BindingFlags.GetProperty,null,oWordDoc,null);
-							int count_sence = Convert.ToInt32( ocolSentence.GetType().InvokeMember("Count", BindingFlags.GetProperty, null, ocolSentence, null));
+							int count_sentence = Convert.ToInt32( ocolSentence.GetType().InvokeMember("Count", BindingFlags.GetProperty, null, ocolSentence, null));
 							
 							object oInlineShapesCollection = oWordDoc.GetType().InvokeMember("InlineShapes",BindingFlags.GetProperty,null,oWordDoc,null);
 							int pict_count = Convert.ToInt32(oInlineShapesCollection.GetType().InvokeMember("Count", BindingFlags.GetProperty, null, oInlineShapesCollection, null));
 
 							int image_count = 0;
 							
-							for (int i = 1; i <= count_sence; i++)
+							for (int i = 1; i <= count_sentence; i++)
 							{
 								object [] objCurParams = new object[1]; 
 								objCurParams[0] = i; 
